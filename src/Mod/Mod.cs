@@ -8,13 +8,13 @@ using HarmonyLib;
 
 namespace Mod
 {
-    [BepInPlugin(modGUID, modName, modVerison)]
+    [BepInPlugin(modGUID, modName, modVersion)]
     [BepInDependency("com.bepinex.plugins.jotunnlib")]
     public class Mod : BaseUnityPlugin
     {
         private const string modGUID = "DraroNex.MirrorMirror";
         private const string modName = "MirrorMirror";
-        private const string modVerison = "0.8.0";
+        private const string modVersion = "0.8.0";
 
         private readonly Harmony harmony = new Harmony("DraroNex.MirrorMirror");
 
